@@ -51,4 +51,26 @@ public class Tests
         Assert.Null(first.GetParticle("panel"));
     }
 
+    [Fact]
+    public void CrabTakesShellOnlyOfItsSize()
+    {
+        foreach (int size in new[] { 1, 2, 4, 5 })
+        {
+            GameObject shellObject = new GameObject("Shell");
+            Transform model = Panel(0).transform;
+            model.SetParent(shellObject.transform);
+            Shell shell = shellObject.AddComponent<Shell>();
+            shell.minSize = 2;
+            shell.shellSize = 4;
+            CrabController crab = new GameObject("Crab").AddComponent<CrabController>();
+            crab.size = size;
+            Targettable target = shell;
+            target.Interact(crab);
+            bool fits = size == 2 || size == 4;
+            Assert.Equal(fits, shellObject == null);
+            Assert.Same(model, (fits ? crab.transform : shellObject.transform).GetChild(0));
+            shell.Break();
+            Assert.True(shellObject == null);
+        }
+    }
 }
