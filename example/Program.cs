@@ -1,7 +1,6 @@
 using UnityEngine;
 using static System.Console;
 
-// Plays the engine's part: builds what a scene would hold, then does what the player would.
 UIManager ui = new GameObject("UI").AddComponent<UIManager>();
 ui.mainMenu = new GameObject("Menu").AddComponent<CanvasGroup>();
 ui.instructions = new GameObject("Instructions").AddComponent<CanvasGroup>();
