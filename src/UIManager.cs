@@ -31,7 +31,7 @@ public class UIManager : MonoBehaviour
         }
         if (instructions.alpha < 0.1f)
         {
-            StartCoroutine(FadeIn());
+            StartCoroutine(nameof(FadeIn));
         }    
     }
     IEnumerator FadeOut()
@@ -59,6 +59,7 @@ public class UIManager : MonoBehaviour
         // Hides at once, with no fade.
         if (instructions.alpha > 0.1f)
         {
+            StopCoroutine(nameof(FadeIn));
             instructions.alpha = 0.0f;
         }
     }

@@ -6,6 +6,7 @@ using System.Reflection;
 
 namespace UnityEngine;
 
+#pragma warning disable CS0660, CS0661
 public class Object
 {
     public string name;
@@ -21,10 +22,6 @@ public class Object
     public static bool operator ==(Object a, Object b) => ReferenceEquals(a, b) || !Alive(a) && !Alive(b);
 
     public static bool operator !=(Object a, Object b) => !(a == b);
-
-    public override bool Equals(object other) => base.Equals(other);
-
-    public override int GetHashCode() => base.GetHashCode();
 }
 
 public class GameObject : Object
@@ -84,6 +81,13 @@ public class MonoBehaviour : Component
         while (routine.MoveNext())
         {
         }
+    }
+
+    public void StartCoroutine(string methodName) => StartCoroutine((IEnumerator)GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null));
+
+    // Each coroutine has run to its end already: none is left to stop.
+    public void StopCoroutine(string methodName)
+    {
     }
 }
 
