@@ -36,7 +36,6 @@ public class ParticlesManager : MonoBehaviour
     {
         // Needs an exact name match; returns null when none matches, and the first match when
         // names repeat.
-        Transform result = System.Array.Find(particles, item => item.name == particle);
-        return result;
+        return System.Array.Find(particles, item => item.name == particle);
     }
 }
